@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class ConnectMenu : MonoBehaviour {
+	public static bool chooseserve;
+}
