@@ -12,11 +12,6 @@ static class Player
 		return g.AddComponent<T>();
 	}
 
-	static void SendToAll(string message)
-	{
-		foreach (var g in GameObject.scene.ToArray()) g.SendMessage(message);
-	}
-
 	static void Main(string[] args)
 	{
 		Application.absoluteURL = args.Length > 0 ? args[0] : "";
@@ -31,8 +26,8 @@ static class Player
 		servers.lob = new GameObject("Lobby");
 		servers.serverdialog = new GameObject("ServerDialog");
 		Add<SpawnProtection>("Soldier");
-		SendToAll("Awake");
-		SendToAll("Start");
+		GameObject.SendToAll("Awake");
+		GameObject.SendToAll("Start");
 
 		string line;
 		while ((line = Console.ReadLine()) != null)
@@ -41,14 +36,15 @@ static class Player
 			if (w.Length == 0) continue;
 			try
 			{
+				var target = GameObject.Find(w[0]);
 				if (w[0] == "frame")
 				{
 					Input.mouseDown = line.Contains("click");
-					SendToAll("Update");
-					SendToAll("OnGUI");
+					GameObject.SendToAll("Update");
+					GameObject.SendToAll("OnGUI");
 				}
-				else if (GameObject.Find(w[0]) != null)
-					GameObject.Find(w[0]).SendMessage(w[1], w.Length > 2 ? int.Parse(w[2]) : null);
+				else if (target != null)
+					target.SendMessage(w[1], w.Length > 2 ? int.Parse(w[2]) : null);
 				else
 				{
 					var type = Type.GetType(w[0]);

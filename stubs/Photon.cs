@@ -19,6 +19,6 @@ public static class PhotonNetwork
 	{
 		Console.WriteLine("Disconnect");
 		connected = false;
-		foreach (var g in GameObject.scene.ToArray()) g.SendMessage("OnDisconnectedFromPhoton");
+		GameObject.SendToAll("OnDisconnectedFromPhoton");
 	}
 }

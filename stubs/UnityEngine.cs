@@ -66,6 +66,12 @@ namespace UnityEngine
 			Debug.Log(name + " active " + value);
 		}
 
+		// Sends the message to every object in the scene, as the player and Photon do.
+		public static void SendToAll(string methodName)
+		{
+			foreach (var g in scene.ToArray()) g.SendMessage(methodName);
+		}
+
 		public void SendMessage(string methodName, object value = null)
 		{
 			foreach (var c in components.ToArray())
