@@ -41,7 +41,12 @@ static class Player
 				{
 					Input.mouseDown = line.Contains("click");
 					GameObject.SendToAll("Update");
-					GameObject.SendToAll("OnGUI");
+					// OnGUI runs once for each GUI event of the frame: layout first, then repaint.
+					foreach (var type in new[] { EventType.Layout, EventType.Repaint })
+					{
+						Event.current.type = type;
+						GameObject.SendToAll("OnGUI");
+					}
 				}
 				else if (target != null)
 					target.SendMessage(w[1], w.Length > 2 ? int.Parse(w[2]) : null);

@@ -163,6 +163,15 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
 	}
 
+	public enum EventType { Layout, Repaint }
+
+	// The GUI event that OnGUI is being called for; the player sets it.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type;
+	}
+
 	public static class GUI
 	{
 		public static void DrawTexture(Rect r, Texture texture)

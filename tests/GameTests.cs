@@ -101,7 +101,7 @@ public class GameTests
 		Assert.DoesNotContain("LoadLevel MainMenu", output);
 		output = Run(Frames(89) + "frame click\n");
 		Assert.Contains("LoadLevel MainMenu", output);
-		Assert.Contains("OpenURL http://www.publisher.example/links/paintball-wars.php", output);
+		Assert.Single(output.Split('\n'), l => l == "OpenURL http://www.publisher.example/links/paintball-wars.php");
 	}
 
 	[Fact]

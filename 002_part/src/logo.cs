@@ -18,6 +18,8 @@ public class logo : MonoBehaviour {
 
 	void OnGUI ()
 	{
+		// OnGUI runs once for each GUI event; the splash moves and takes the click once a frame, on repaint.
+		if(Event.current.type != EventType.Repaint) return;
 		timer += Time.deltaTime;
 		if(timer > 4)
 		{
