@@ -59,9 +59,9 @@ public class garter : MonoBehaviour
 		{
 			string host = new  System.Uri (url).Host;
 			string[] hostSplit = host.Split ('.');
-			int a = hostSplit.Length;
+			int count = hostSplit.Length;
 			
-			string domain = hostSplit [a - 2] + "." + hostSplit[a - 1];
+			string domain = hostSplit [count - 2] + "." + hostSplit[count - 1];
 			if (domain != "dorvarix.com"){
 				Application.OpenURL ("http://www.dorvarix.com/en");
 			}
